@@ -394,7 +394,7 @@ public class SelectLevelScript : MonoBehaviour
 						Destroy(grounddestroy2);
 						Destroy(grounddestroy3);
 						grounddestroy1 = (GameObject) Instantiate(groundbug1,waypoints[12].position,Quaternion.identity);
-						grounddestroy2 = (GameObject) Instantiate(groundbug1,waypoints[7].position,waypoints[6].rotation);
+						grounddestroy2 = (GameObject) Instantiate(groundbug1,waypoints[6].position,waypoints[6].rotation);
 					}
 					if(no == 8)
 					{
