@@ -183,7 +183,7 @@ public class SelectLevelScript : MonoBehaviour
 						Spitfireground.Stop();
 						Spitfire.Stop();
 					myTransform.position = camerapoint2.position;
-					myTransform.rotation = Quaternion.Euler(camerapoint2.rotation.x, 132, camerapoint2.rotation.z);
+					myTransform.rotation = Quaternion.Euler(camerapoint2.eulerAngles.x, 132, camerapoint2.eulerAngles.z);
 					Destroy(attackdestroy1);
 					flyingdestroy1 = (GameObject) Instantiate(flyingdragon1,waypoints[3].position,Quaternion.identity);
 					grounddestroy1 = (GameObject) Instantiate(groundbug1,waypoints[5].position,waypoints[6].rotation);
@@ -346,7 +346,7 @@ public class SelectLevelScript : MonoBehaviour
 						Spitfireground.Stop();
 						Spitfire.Stop();
 					myTransform.position = camerapoint2.position;
-					myTransform.rotation = Quaternion.Euler(camerapoint2.rotation.x, 132, camerapoint2.rotation.z);
+					myTransform.rotation = Quaternion.Euler(camerapoint2.eulerAngles.x, 132, camerapoint2.eulerAngles.z);
 					Destroy(attackdestroy1);
 					Destroy(attackdestroy2);
 					flyingdestroy1 = (GameObject) Instantiate(flyingdragon1,waypoints[3].position,Quaternion.identity);
@@ -615,8 +615,10 @@ public class SelectLevelScript : MonoBehaviour
 	}
 	IEnumerator waitforlevelsound()
 	{
+	  int chosen = no;
 	  GetComponent<AudioSource>().PlayOneShot(btnaudio);
 	yield return new WaitForSeconds(1.0f);
+	no = chosen;
 	#if UNITY_ANDROID
 	Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.DontShow);
 	Handheld.StartActivityIndicator ();

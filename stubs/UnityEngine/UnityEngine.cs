@@ -69,6 +69,18 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
+
+		// The rotation as the degrees that Quaternion.Euler takes back.
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float x = rotation.x, y = rotation.y, z = rotation.z, w = rotation.w, degrees = 180f / MathF.PI;
+				return new Vector3(MathF.Asin(Math.Clamp(2 * (w * x - y * z), -1f, 1f)) * degrees,
+					MathF.Atan2(2 * (x * z + y * w), 1 - 2 * (x * x + y * y)) * degrees,
+					MathF.Atan2(2 * (x * y + z * w), 1 - 2 * (x * x + z * z)) * degrees);
+			}
+		}
 	}
 
 	public class MonoBehaviour : Component
