@@ -6,7 +6,7 @@ public class SelectLevelScript : MonoBehaviour
 	
 	public Vector3 scale; // Carries our scaling factor
 	
-		// Store the width and height of the painting we designed the GUI with originally
+		// Store the width and height of the screen we designed the GUI with originally
 	public float originalWidth = 1024f;
 	public float originalHeight = 768f;
 	public AudioClip btnaudio;
