@@ -7,7 +7,7 @@ using System.Reflection;
 using UnityEngine;
 
 int Arg(int i, int unset) => args.Length > i ? int.Parse(args[i]) : unset;
-var script = LevelSelectScene.Open(Arg(0, 0), Arg(1, 0), Arg(2, 1024), Arg(3, 768));
+var script = LevelSelectScene.Open(Arg(0, 0), Arg(1, 0), Arg(2, Screen.width), Arg(3, Screen.height));
 for (string line; Application.loadedLevelName == LevelSelectScene.Name && (line = Console.ReadLine()) != null;)
 {
 	float[] xy = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray();
